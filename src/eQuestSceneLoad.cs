@@ -1,0 +1,13 @@
+using UnityEngine;
+using DebugUtility;
+
+public class eQuestSceneLoad : MonoBehaviour 
+{
+	
+	void Awake() 
+	{
+		cQuest.OnOpen();
+	}
+	
+	
+}

@@ -1,0 +1,19 @@
+/// <summary>
+/// Prize colors are char here, unlike the int color in mPoolPrize.
+/// </summary>
+public struct mUpgradeChip
+{
+	public float spawnRate;
+	public int quality;
+	public int prize1;
+	public int prize2;
+	public int prize3;
+	public char prize1Color;
+	public char prize2Color;
+	public char prize3Color;
+	public int prize1Count;
+	public int prize2Count;
+	public int prize3Count;
+	public float value1;
+	public float value2;
+}

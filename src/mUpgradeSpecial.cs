@@ -1,0 +1,16 @@
+public struct mUpgradeSpecial
+{
+	public int unlockLevel;
+	public int prize1;
+	public int prize2;
+	public int prize3;
+	public char prize1Color;
+	public char prize2Color;
+	public char prize3Color;
+	public int prize1Count;
+	public int prize2Count;
+	public int prize3Count;
+	public float value1;
+	public float value2;
+	public int researchDollars;
+}

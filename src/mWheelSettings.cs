@@ -1,0 +1,9 @@
+/// <summary>
+/// Value type wrapping one spawn probability.
+/// </summary>
+public struct mWheelSettings
+{
+	public float spinTokenSpawnProb;
+
+
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Three colours in three sets: plain, Quest and Slot.
+/// </summary>
+public class pFireworksReferences : MonoBehaviour {
+	public GameObject purpleFireworks;
+	public GameObject redFireworks;
+	public GameObject yellowFireworks;
+	public GameObject purpleFireworksQuest;
+	public GameObject redFireworksQuest;
+	public GameObject yellowFireworksQuest;
+	public GameObject purpleFireworksSlot;
+	public GameObject redFireworksSlot;
+	public GameObject yellowFireworksSlot;
+}
