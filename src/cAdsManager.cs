@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine.Events;
 /// <summary>
 /// Persistent singleton that shows rewarded videos and announces each finished one through
 /// OnVideoAdFinished.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using P31RestKit;
 
 /// <summary>
 /// Inspector links for lab notification and offer slide-ins; it has no behaviour of its own.

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eShopSceneLoad : MonoBehaviour
+{
+	void Awake()
+	{
+		cShop.OnOpen(this.gameObject);
+	}
+}

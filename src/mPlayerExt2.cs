@@ -1,0 +1,6 @@
+/// <summary>
+/// A player record held by gPlayer.
+/// </summary>
+public struct mPlayerExt2
+{
+}
