@@ -1,6 +1,6 @@
 // Stand-in for the NGUI kit: the widgets, tweens and helpers that the game's scripts use. A tween
-// jumps to its end value when played, then sends callWhenFinished to eventReceiver, as NGUI does
-// when a tween ends.
+// jumps to its end value when played, then, once the frame's action is done, sends
+// callWhenFinished to eventReceiver, as NGUI does when a tween ends.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
@@ -81,11 +81,11 @@ public abstract class UITweener : MonoBehaviour
 
 	public void Reset() { }
 
-	/// <summary>Jumps to the end value, then tells eventReceiver that the tween has finished.</summary>
+	/// <summary>Jumps to the end value; after the frame's action, tells eventReceiver that the tween has finished.</summary>
 	public void Play(bool forward)
 	{
 		Apply(forward);
-		if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished)) eventReceiver.SendMessage(callWhenFinished, this);
+		if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished)) Runtime.Later(() => eventReceiver.SendMessage(callWhenFinished, this));
 	}
 
 	protected abstract void Apply(bool forward);

@@ -324,11 +324,14 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Runs the coroutine to its end at once: yields and waits don't wait.</summary>
+		/// <summary>Runs the coroutine to its end at once; after a WaitForSeconds it goes on once the frame's action is done.</summary>
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			while (routine.MoveNext())
+			{
 				if (routine.Current is IEnumerator inner) StartCoroutine(inner);
+				else if (routine.Current is WaitForSeconds) { Runtime.Later(() => { if (this) StartCoroutine(routine); }); break; }
+			}
 			return new Coroutine();
 		}
 

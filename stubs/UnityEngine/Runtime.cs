@@ -14,6 +14,7 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		internal static readonly Dictionary<string, Type> javaClasses = new Dictionary<string, Type>();
+		static readonly List<Action> later = new List<Action>();
 		static int depth;
 		static string pendingLevel;
 
@@ -49,6 +50,7 @@ namespace UnityEngine
 				while (true)
 				{
 					MonoBehaviour.RunStarts();
+					if (later.Count > 0) { Action next = later[0]; later.RemoveAt(0); next(); continue; }
 					if (pendingLevel == null) break;
 					string level = pendingLevel;
 					pendingLevel = null;
@@ -56,6 +58,13 @@ namespace UnityEngine
 				}
 			}
 			finally { depth--; }
+		}
+
+		/// <summary>Runs action once the current frame's action is done, as the engine's later updates would.</summary>
+		internal static void Later(Action action)
+		{
+			later.Add(action);
+			if (depth == 0) Frame(null);
 		}
 
 		internal static void RequestLevel(string name)
@@ -80,6 +89,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in GameObject.scene.ToList()) g.DestroyTree();
 			MonoBehaviour.ForgetStarts();
+			later.Clear();
 			pendingLevel = null;
 			PlayerPrefs.Load();
 		}
