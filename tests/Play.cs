@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -25,7 +26,7 @@ public static class Play
 			if (type.IsGenericTypeDefinition || type.Name.Contains('<') || type.IsDefined(typeof(CompilerGeneratedAttribute))) continue;
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!f.IsLiteral && !f.IsInitOnly && !f.IsDefined(typeof(CompilerGeneratedAttribute))) f.SetValue(null, null);
-			type.TypeInitializer?.Invoke(null, null);
+			if (type.TypeInitializer != null) Rerun(type.TypeInitializer);
 		}
 		Directory.CreateDirectory(dataDir);
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
@@ -33,6 +34,16 @@ public static class Play
 		File.Delete(Path.Combine(dataDir, "playerprefs.json"));
 		Runtime.Reset();
 		Host.Setup();
+	}
+
+	/// <summary>Runs a static initialiser again: reflection's Invoke only makes sure it has run once.</summary>
+	public static void Rerun(ConstructorInfo initializer)
+	{
+		DynamicMethod rerun = new DynamicMethod("Rerun", null, Type.EmptyTypes, typeof(Play).Module, true);
+		ILGenerator il = rerun.GetILGenerator();
+		il.Emit(OpCodes.Call, initializer);
+		il.Emit(OpCodes.Ret);
+		rerun.Invoke(null, null);
 	}
 
 	/// <summary>Starts the game afresh: SceneLoading, then the main menu.</summary>
