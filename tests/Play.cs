@@ -36,14 +36,14 @@ public static class Play
 		Host.Setup();
 	}
 
-	/// <summary>Runs a static initializer again: ConstructorInfo.Invoke does nothing once the type is initialised.</summary>
-	static void Rerun(ConstructorInfo initializer)
+	/// <summary>Runs a static initialiser again: reflection's Invoke only makes sure it has run once.</summary>
+	public static void Rerun(ConstructorInfo initializer)
 	{
-		DynamicMethod run = new DynamicMethod("Rerun", null, Type.EmptyTypes, initializer.Module, true);
-		ILGenerator il = run.GetILGenerator();
+		DynamicMethod rerun = new DynamicMethod("Rerun", null, Type.EmptyTypes, typeof(Play).Module, true);
+		ILGenerator il = rerun.GetILGenerator();
 		il.Emit(OpCodes.Call, initializer);
 		il.Emit(OpCodes.Ret);
-		run.Invoke(null, null);
+		rerun.Invoke(null, null);
 	}
 
 	/// <summary>Starts the game afresh: SceneLoading, then the main menu.</summary>
