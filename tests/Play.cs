@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -25,7 +26,7 @@ public static class Play
 			if (type.IsGenericTypeDefinition || type.Name.Contains('<') || type.IsDefined(typeof(CompilerGeneratedAttribute))) continue;
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!f.IsLiteral && !f.IsInitOnly && !f.IsDefined(typeof(CompilerGeneratedAttribute))) f.SetValue(null, null);
-			type.TypeInitializer?.Invoke(null, null);
+			if (type.TypeInitializer != null) RunInitializer(type.TypeInitializer);
 		}
 		Directory.CreateDirectory(dataDir);
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
@@ -33,6 +34,16 @@ public static class Play
 		File.Delete(Path.Combine(dataDir, "playerprefs.json"));
 		Runtime.Reset();
 		Host.Setup();
+	}
+
+	/// <summary>Runs a static initializer again: TypeInitializer.Invoke runs it only once.</summary>
+	static void RunInitializer(ConstructorInfo initializer)
+	{
+		DynamicMethod run = new DynamicMethod("Run" + initializer.DeclaringType.Name, null, Type.EmptyTypes, initializer.Module, true);
+		ILGenerator il = run.GetILGenerator();
+		il.Emit(OpCodes.Call, initializer);
+		il.Emit(OpCodes.Ret);
+		run.Invoke(null, null);
 	}
 
 	/// <summary>Starts the game afresh: SceneLoading, then the main menu.</summary>
