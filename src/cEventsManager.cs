@@ -16,9 +16,14 @@ public static class cEventsManager
 
 	private const int kDaysAround = 3;
 
+	/// <summary>
+	/// The day the events are judged on; today while unset (a test or the host may set it).
+	/// </summary>
+	public static DateTime day;
+
 	public static EventType GetCurrentEventType()
 	{
-		DateTime today = DateTime.Today;
+		DateTime today = day == DateTime.MinValue ? DateTime.Today : day;
 		if (Near(today, new DateTime(today.Year, 1, 1)) || Near(today, new DateTime(today.Year + 1, 1, 1)))
 			return EventType.NewYear;
 		if (Near(today, EasterSunday(today.Year)))
