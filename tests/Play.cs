@@ -1,5 +1,6 @@
 // Test helper: starts the game afresh the way the host does, and plays commands as frames.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,9 @@ public static class Play
 {
 	static readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
 
+	/// <summary>Each static field's value as its type's initializer gave it (.NET runs an initializer only once).</summary>
+	static readonly Dictionary<FieldInfo, object> initial = new Dictionary<FieldInfo, object>();
+
 	/// <summary>No server of the game's is reachable: every one of its addresses is a closed port here.</summary>
 	public const string NoServers = "https://settings.example=http://127.0.0.1:9,http://dozer.game-server.example=http://127.0.0.1:9,http://msmq.error-queue.example:8888=http://127.0.0.1:9";
 
@@ -24,8 +28,11 @@ public static class Play
 		{
 			if (type.IsGenericTypeDefinition || type.Name.Contains('<') || type.IsDefined(typeof(CompilerGeneratedAttribute))) continue;
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly && !f.IsDefined(typeof(CompilerGeneratedAttribute))) f.SetValue(null, null);
-			type.TypeInitializer?.Invoke(null, null);
+				if (!f.IsLiteral && !f.IsInitOnly && !f.IsDefined(typeof(CompilerGeneratedAttribute)))
+				{
+					if (!initial.ContainsKey(f)) initial[f] = f.GetValue(null);
+					f.SetValue(null, initial[f] is Array a ? a.Clone() : initial[f]);
+				}
 		}
 		Directory.CreateDirectory(dataDir);
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
