@@ -15,6 +15,11 @@ public static class SceneMain
 			{ "eggs", 6 }, { "brokenEggs", 6 }, { "prizeSprites", 6 }, { "prizeAmount", 6 }, { "prizes", 6 }
 		});
 		foreach (GameObject prize in eggs.prizes) prize.AddComponent<TweenPosition>();
+		for (int i = 0; i < eggs.eggs.Length; i++)
+		{
+			eggs.eggs[i].AddComponent<pButtonIndex>().index = i;
+			eggs.eggs[i].AddComponent<eBreakEggClick>();
+		}
 		Host.Child(null, "FlyingBox", typeof(cFlyingBox));
 		Host.Child(null, "QuestButton", typeof(eQuestClicked));
 	}
