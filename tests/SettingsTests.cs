@@ -143,14 +143,11 @@ public class SettingsTests
 	{
 		using (Server server = new Server(SalePath, "{\"general_settings\": {\"is_weekend_sale\": " + flag + "}}"))
 			Play.Start(() => { cMasterPrefs.Instance.SaleServerCheck = 1 - flag; server.Use(); });
-		cShop.refs = Host.Fill<pUIShopReferences>(null, "UIShopReferences", new Dictionary<string, int>
-			{ { "coinsTabs", 5 }, { "bucksTabs", 4 }, { "TokensTabs", 3 }, { "potionsTabs", 3 }, { "goldBarsTabs", 3 } });
+		cEventsManager.day = new DateTime(2026, 10, 31);
 
-		cShop.SetSale();
+		Play.Open(cUI.UI.shop);
 
-		bool weekend = DateTime.Now.DayOfWeek == DayOfWeek.Saturday || DateTime.Now.DayOfWeek == DayOfWeek.Sunday;
-		bool sale = cEventsManager.IsEventSaleValid() || (flag == 1 && weekend);
-		Assert.Equal(Enumerable.Range(0, 5).Select(i => sale && i >= (flag == 0 ? 0 : 2)),
+		Assert.Equal(Enumerable.Range(0, 5).Select(i => i >= (flag == 0 ? 0 : 2)),
 			cShop.refs.coinsTabs.Select(t => t.isSaleEnabled && t.buyBtnValues.isSale));
 	}
 }
