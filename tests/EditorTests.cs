@@ -113,7 +113,13 @@ public class EditorTests
 	public void ABadUpgradeIdIsReportedAndChangesNothing(UpgradeType type, int id)
 	{
 		Play.Reset();
-		string report = Reported(() => cUpgradesData.IncrementUpgradeLevel(type, id));
+		string report;
+		using (Server server = new Server())
+		{
+			server.Use("http://msmq.error-queue.example:8888");
+			cUpgradesData.IncrementUpgradeLevel(type, id);
+			report = Assert.Single(server.Requests);
+		}
 
 		Assert.Contains(gConstants.KEY_ERROR_CODE + "=" + (int)gConstants.ErrorCodes.ErrorUpgradesInvalidId, report);
 		Assert.Equal(string.Empty, PlayerPrefs.GetString("UpgradeLevels", string.Empty));
@@ -133,28 +139,5 @@ public class EditorTests
 		Assert.Equal(1, cTableCurrentKarmas.GetKarmaTypeForCurrentTable());
 		cMasterPrefs.Instance.TableId = gConstants.TableIdOcean;
 		Assert.Equal(3, cTableCurrentKarmas.GetKarmaTypeForCurrentTable());
-	}
-
-	/// <summary>The form body that the error queue receives while action runs, from a server on 127.0.0.1.</summary>
-	static string Reported(Action action)
-	{
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		int port = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		using HttpListener listener = new HttpListener();
-		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		listener.Start();
-		Environment.SetEnvironmentVariable("WWW_REDIRECT", "http://msmq.error-queue.example:8888=http://127.0.0.1:" + port);
-		Task<string> body = Task.Run(async () =>
-		{
-			HttpListenerContext context = await listener.GetContextAsync();
-			string text = new StreamReader(context.Request.InputStream).ReadToEnd();
-			context.Response.Close();
-			return text;
-		});
-		action();
-		Assert.True(body.Wait(5000), "nothing reported");
-		return body.Result;
 	}
 }

@@ -14,40 +14,6 @@ public class SettingsTests
 	const string CommonPath = "/common/settings_common.txt";
 	const string Saved = "http://127.0.0.1:9/saved";
 
-	/// <summary>A settings server on 127.0.0.1 answering one path with a status and body, 404 elsewhere.</summary>
-	sealed class Server : IDisposable
-	{
-		readonly HttpListener listener = new HttpListener();
-		readonly int port;
-
-		public Server(string path, string body, int status = 200)
-		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			listener.Start();
-			Task.Run(() =>
-			{
-				while (listener.IsListening)
-				{
-					HttpListenerContext context;
-					try { context = listener.GetContext(); } catch (Exception) { return; }
-					bool found = context.Request.Url.AbsolutePath == path;
-					byte[] bytes = Encoding.UTF8.GetBytes(found ? body : "");
-					context.Response.StatusCode = found ? status : 404;
-					context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-					context.Response.Close();
-				}
-			});
-		}
-
-		public void Use() { Environment.SetEnvironmentVariable("WWW_REDIRECT", "https://settings.example=http://127.0.0.1:" + port); }
-
-		public void Dispose() { listener.Close(); }
-	}
-
 	/// <summary>A new start after a quit: the prefs come back from disk, every server is down.</summary>
 	static void LaterStart()
 	{
@@ -70,7 +36,7 @@ public class SettingsTests
 	public void TheWeekendSaleFlagIsDownloadedSavedAndKeptByALaterStartWithTheServerDown()
 	{
 		using (Server server = new Server(SalePath, "{\"general_settings\": {\"is_weekend_sale\": 1}}"))
-			Play.Start(server.Use);
+			Play.Start(() => server.Use());
 		Assert.Equal(1, cSaleSettings.isWeekendSale);
 
 		LaterStart();
@@ -103,7 +69,7 @@ public class SettingsTests
 	public void TheFallbackUrlIsDownloadedSavedAndAppliedByALaterStartWhoseDownloadFails()
 	{
 		using (Server server = new Server(CommonPath, "{\"url_fallback\": \"http://127.0.0.1:9/x\"}"))
-			Play.Start(server.Use);
+			Play.Start(() => server.Use());
 		AssertUrls("http://127.0.0.1:9/x", "/");
 
 		LaterStart();

@@ -101,38 +101,25 @@ public class ShopTests
 	{
 		StartOn(platform, NoEvent);
 		Play.Open(cUI.UI.shop);
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		HttpListener server = new HttpListener();
-		server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		server.Start();
-		Environment.SetEnvironmentVariable("WWW_REDIRECT", "http://dozer.game-server.example=http://127.0.0.1:" + port + "," + Play.NoServers);
-		Task<string> request = Task.Run(async () =>
-		{
-			HttpListenerContext context = await server.GetContextAsync();
-			string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-			context.Response.Close();
-			return context.Request.Url.AbsolutePath + "?" + body;
-		});
+		Server server = new Server();
+		server.Use("http://dozer.game-server.example");
 		try
 		{
 			if (platform == gSimulation.Platform.Amazon) AmazonIAPManager.PayNextPurchases(true);
 			else Store.GooglePlay.PayNextPurchases(true);
 			Play.Click(Refs + "coinsTabs/1/buyBtnValues");
-			Assert.True(request.Wait(TimeSpan.FromSeconds(10)));
 		}
 		finally
 		{
 			AmazonIAPManager.PayNextPurchases(false);
 			Store.GooglePlay.PayNextPurchases(false);
-			server.Close();
+			server.Dispose();
 		}
 
 		Assert.Equal("300", Text("lblCoins"));
-		Assert.Contains("/iap/ins_iap?", request.Result);
-		Assert.Contains("pid=" + Uri.EscapeDataString(Pid + "coins_d0_v300"), request.Result);
+		string request = Assert.Single(server.Requests);
+		Assert.Contains("/iap/ins_iap?", request);
+		Assert.Contains("pid=" + Uri.EscapeDataString(Pid + "coins_d0_v300"), request);
 		Runtime.Reset();
 		Assert.Equal(300, cMasterPrefs.Instance.Coins);
 		Assert.Equal(300, cMasterPrefs.Instance.IapCoinsCount);
