@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -25,7 +26,8 @@ public static class Play
 			if (type.IsGenericTypeDefinition || type.Name.Contains('<') || type.IsDefined(typeof(CompilerGeneratedAttribute))) continue;
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!f.IsLiteral && !f.IsInitOnly && !f.IsDefined(typeof(CompilerGeneratedAttribute))) f.SetValue(null, null);
-			type.TypeInitializer?.Invoke(null, null);
+			if (type.TypeInitializer != null && !type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Any(f => f.IsInitOnly))
+				RunAgain(type.TypeInitializer);
 		}
 		Directory.CreateDirectory(dataDir);
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
@@ -33,6 +35,19 @@ public static class Play
 		File.Delete(Path.Combine(dataDir, "playerprefs.json"));
 		Runtime.Reset();
 		Host.Setup();
+	}
+
+	/// <summary>
+	/// Runs a type initializer again (reflection's Invoke runs one only the first time); not for a
+	/// type with readonly statics, whose values compiled code may hold.
+	/// </summary>
+	static void RunAgain(ConstructorInfo initializer)
+	{
+		DynamicMethod method = new DynamicMethod("cctor", null, null, initializer.Module, true);
+		ILGenerator il = method.GetILGenerator();
+		il.Emit(OpCodes.Call, initializer);
+		il.Emit(OpCodes.Ret);
+		method.Invoke(null, null);
 	}
 
 	/// <summary>Starts the game afresh: SceneLoading, then the main menu.</summary>

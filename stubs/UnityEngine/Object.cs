@@ -27,7 +27,7 @@ namespace UnityEngine
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<object, object>();
 			GameObject copy = source.CopyTree(null, map);
-			foreach (var pair in map.Where(p => p.Key is Component).ToList())
+			foreach (var pair in map.Where(p => p.Key is Component && !(p.Key is Transform)).ToList())
 				CopyFields(pair.Key, pair.Value, map);
 			copy.Activate();
 			return original is GameObject ? copy : (Object)map[original];
@@ -45,6 +45,12 @@ namespace UnityEngine
 						Array c = (Array)a.Clone();
 						for (int i = 0; i < c.Length; i++)
 							if (c.GetValue(i) != null && map.TryGetValue(c.GetValue(i), out object m)) c.SetValue(m, i);
+						v = c;
+					}
+					else if (v is IList l && v.GetType().IsGenericType && v.GetType().GetGenericArguments()[0].IsSubclassOf(typeof(Object)))
+					{
+						IList c = (IList)Activator.CreateInstance(v.GetType());
+						foreach (object item in l) c.Add(item != null && map.TryGetValue(item, out object m) ? m : item);
 						v = c;
 					}
 					f.SetValue(to, v);
