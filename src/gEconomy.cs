@@ -21,7 +21,7 @@ public static class gEconomy
 
 	/// <summary>
 	/// Each card holds four cells: bonus coins, bucks, a prize and an upgrade chip; the jungle cards
-	/// end with a coin cell instead of the bonus coins.
+	/// start with a coin cell instead of the bonus coins. Upgrade ids run 1..4, within every upgrade kind.
 	/// </summary>
 	private static Dictionary<int, mQuestCard> QuestCards()
 	{
@@ -37,7 +37,7 @@ public static class gEconomy
 					new mQuestCell { type = id > 4 ? gConstants.kCoinCell : gConstants.kBonusCoinCell, key = gConstants.kBronzeKey, quantity = 25 * id },
 					new mQuestCell { type = gConstants.kBucksCell, key = gConstants.kBronzeKey, quantity = id + 1 },
 					new mQuestCell { type = gConstants.kPrizeCell, key = gConstants.kBronzeKey, prizeId = id, prizeColor = id % 3, quantity = 1 },
-					new mQuestCell { type = upgradeTypes[(id - 1) % 4], key = gConstants.kBronzeKey, prizeId = id, quantity = 1 },
+					new mQuestCell { type = upgradeTypes[(id - 1) % 4], key = gConstants.kBronzeKey, prizeId = (id + 1) / 2, quantity = 1 },
 				}
 			};
 		}
