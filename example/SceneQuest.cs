@@ -19,7 +19,7 @@ public static class SceneQuest
 
 		pQuestDialogReferences dlg = Host.Fill<pQuestDialogReferences>(null, "quest_dialogs_references");
 		dlg.bucksDialog.tag = "bucksDialog";
-		dlg.prizesDialog.tag = dlg.upgradesDialog.tag = "keysDialog";
+		dlg.prizesDialog.tag = "keysDialog";
 		foreach (GameObject dialog in new[] { dlg.bucksDialog, dlg.goldBarsDialog, dlg.diamondDialog, dlg.CoinDialog, dlg.prizesDialog, dlg.upgradesDialog })
 		{
 			Host.Child(dialog, "OkButton", typeof(eQuestDialogOkClick));
