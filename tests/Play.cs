@@ -3,7 +3,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Reflection.Emit;
+using System.Collections;
+using System.Collections.Generic;
+using com.amazon.device.iap.cpt;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -12,6 +14,9 @@ using Xunit;
 
 public static class Play
 {
+	/// <summary>Each static field's value as its initializer gave it, taken at the first reset.</summary>
+	static readonly Dictionary<FieldInfo, object> initial = new Dictionary<FieldInfo, object>();
+
 	static readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
 
 	/// <summary>No server of the game's is reachable: every one of its addresses is a closed port here.</summary>
@@ -22,12 +27,15 @@ public static class Play
 	{
 		Runtime.Reset();
 		foreach (Type type in new[] { typeof(cUI).Assembly, typeof(GameObject).Assembly }.SelectMany(a => a.GetTypes()))
+			if (!type.IsGenericTypeDefinition && !type.Name.Contains('<') && !type.IsDefined(typeof(CompilerGeneratedAttribute)))
+				Restore(type);
+		foreach (Store store in new[] { Store.GooglePlay, Store.AppStore, Store.WindowsPhone })
 		{
-			if (type.IsGenericTypeDefinition || type.Name.Contains('<') || type.IsDefined(typeof(CompilerGeneratedAttribute))) continue;
-			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly && !f.IsDefined(typeof(CompilerGeneratedAttribute))) f.SetValue(null, null);
-			if (type.TypeInitializer != null) Rerun(type.TypeInitializer);
+			store.PayNextPurchases(false);
+			store.purchasesEnabled = true;
+			store.products.Clear();
 		}
+		AmazonIAPManager.products.Clear();
 		Directory.CreateDirectory(dataDir);
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
 		Environment.SetEnvironmentVariable("WWW_REDIRECT", NoServers);
@@ -36,14 +44,24 @@ public static class Play
 		Host.Setup();
 	}
 
-	/// <summary>Runs a static initialiser again: reflection's Invoke only makes sure it has run once.</summary>
-	public static void Rerun(ConstructorInfo initializer)
+	/// <summary>
+	/// Gives a type's static fields back the values their initializers gave them (.NET runs an
+	/// initializer once, and compiled code may keep a readonly static's value, so none is run
+	/// again) and empties its readonly lists.
+	/// </summary>
+	public static void Restore(Type type)
 	{
-		DynamicMethod rerun = new DynamicMethod("Rerun", null, Type.EmptyTypes, typeof(Play).Module, true);
-		ILGenerator il = rerun.GetILGenerator();
-		il.Emit(OpCodes.Call, initializer);
-		il.Emit(OpCodes.Ret);
-		rerun.Invoke(null, null);
+		foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		{
+			if (f.IsLiteral || f.IsDefined(typeof(CompilerGeneratedAttribute))) continue;
+			if (f.IsInitOnly)
+			{
+				if (f.GetValue(null) is IList list && !(list is Array)) list.Clear();
+				continue;
+			}
+			if (!initial.ContainsKey(f)) initial[f] = f.GetValue(null);
+			f.SetValue(null, initial[f] is Array array ? array.Clone() : initial[f]);
+		}
 	}
 
 	/// <summary>Starts the game afresh: SceneLoading, then the main menu.</summary>

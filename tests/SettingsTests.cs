@@ -19,7 +19,7 @@ public class SettingsTests
 	{
 		Application.Quit();
 		Runtime.Reset();
-		Play.Rerun(typeof(gConstants).TypeInitializer);
+		Play.Restore(typeof(gConstants));
 		cSaleSettings.isWeekendSale = 0;
 		Environment.SetEnvironmentVariable("WWW_REDIRECT", Play.NoServers);
 		Play.Frame(() => Application.LoadLevel(Scenes.SceneLoading.ToString()));
