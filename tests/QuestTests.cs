@@ -23,11 +23,9 @@ public class QuestTests
 		finally { Store.GooglePlay.PayNextPurchases(false); }
 	}
 
-	/// <summary>Clicks a link to a screen; a scene the host does not have yet fails to load.</summary>
 	static void ClickToScene(string path, string scene)
 	{
-		if (typeof(Host).Assembly.GetType(scene) != null) Play.Click(path);
-		else Assert.Throws<KeyNotFoundException>(() => Play.Click(path));
+		Play.Click(path);
 		Assert.Equal(scene, Application.loadedLevelName);
 	}
 
