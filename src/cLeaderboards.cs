@@ -28,16 +28,21 @@ public static class cLeaderboards
 	{
 		int[] states = cMasterPrefs.Instance.GetJson<int[]>("Achievements") ?? new int[gConstants.kMaxAchievements];
 		if (states[achievement] == gConstants.kAchievementLocked)
-			states[achievement] = gConstants.kAchievementUnLocked;
+			SetState(states, achievement, gConstants.kAchievementUnLocked);
 
 		if (states[achievement] == gConstants.kAchievementUnLocked)
 		{
 			Social.ReportProgress(gConstants.achievementIds[achievement], 100.0, success =>
 			{
 				if (success)
-					states[achievement] = gConstants.kAchievementProcessed;
+					SetState(states, achievement, gConstants.kAchievementProcessed);
 			});
 		}
+	}
+
+	private static void SetState(int[] states, int achievement, int state)
+	{
+		states[achievement] = state;
 		cMasterPrefs.Instance.SetJson(states, "Achievements");
 	}
 }
