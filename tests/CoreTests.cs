@@ -53,21 +53,42 @@ public class CoreTests
 	}
 
 	[Theory]
-	[InlineData(2, 1, 0)]
-	[InlineData(-1, 1, 0)]
-	[InlineData(1, 0, 0)]
-	[InlineData(1, 11, 0)]
-	[InlineData(1, 1, 3)]
-	public void BadTableIdOrColourChangesNoCount(int tableId, int prizeId, int colorId)
+	[InlineData(2, 1, 0, gConstants.ErrorCodes.ErrorPrizeInvalidTableId)]
+	[InlineData(-1, 1, 0, gConstants.ErrorCodes.ErrorPrizeInvalidTableId)]
+	[InlineData(1, 0, 0, gConstants.ErrorCodes.ErrorPrizeInvalidIdOrNull)]
+	[InlineData(1, 11, 0, gConstants.ErrorCodes.ErrorPrizeInvalidIdOrNull)]
+	[InlineData(1, 1, 3, gConstants.ErrorCodes.ErrorPrizeInvalidIdOrNull)]
+	public void BadTableIdOrColourChangesNoCountAndIsReported(int tableId, int prizeId, int colorId, gConstants.ErrorCodes error)
 	{
 		Play.Reset();
 		cPrizeData.AddPrize(1, 1, 0);
 
-		cPrizeData.AddPrize(tableId, prizeId, colorId);
-		cPrizeData.ConsumePrizeWithAmount(tableId, prizeId, colorId, 1);
+		using (Server server = new Server())
+		{
+			server.Use("http://msmq.error-queue.example:8888");
+			cPrizeData.AddPrize(tableId, prizeId, colorId);
+			cPrizeData.ConsumePrizeWithAmount(tableId, prizeId, colorId, 1);
 
+			Assert.All(server.Requests, r => Assert.Contains("error_code=" + (int)error, r));
+			Assert.Equal(2, server.Requests.Length);
+		}
 		Assert.Equal(1, cPrizeData.GetPrizeForTable(1, 1).yellowCount);
-		Assert.False(cPrizeData.IsImportantPrize(tableId, prizeId, colorId));
+	}
+
+	[Fact]
+	public void ConsumingMoreThanIsHeldConsumesNothingAndIsReported()
+	{
+		Play.Reset();
+		cPrizeData.AddPrize(1, 1, 0);
+
+		using (Server server = new Server())
+		{
+			server.Use("http://msmq.error-queue.example:8888");
+			cPrizeData.ConsumePrizeWithAmount(1, 1, 0, 2);
+
+			Assert.Contains("error_code=" + (int)gConstants.ErrorCodes.ErrorPrizeNegativeComsume, Assert.Single(server.Requests));
+		}
+		Assert.Equal(1, cPrizeData.GetPrizeForTable(1, 1).yellowCount);
 	}
 
 	[Fact]
