@@ -31,15 +31,10 @@ public class UISlicedSprite : UISprite
 
 public class UIFilledSprite : UISprite
 {
-	public float fillAmount = 1;
-
 	public override Type type { get { return Type.Filled; } }
 }
 
-public class UISlider : MonoBehaviour
-{
-	public float sliderValue;
-}
+public class UISlider : MonoBehaviour { }
 
 public class UIPanel : MonoBehaviour { }
 
@@ -48,10 +43,7 @@ public class UICamera : MonoBehaviour
 	public int eventReceiverMask = -1;
 }
 
-public class UIImageButton : MonoBehaviour
-{
-	public bool isEnabled = true;
-}
+public class UIImageButton : MonoBehaviour { }
 
 public class UISpriteAnimation : MonoBehaviour { }
 

@@ -89,8 +89,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -243,7 +241,6 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return mParent == null ? this : mParent.root; } }
-		public int childCount { get { return children.Count; } }
 
 		/// <summary>World position: the parents' local positions added up.</summary>
 		public Vector3 position
@@ -263,7 +260,6 @@ namespace UnityEngine
 			return t;
 		}
 
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 	}
 
@@ -342,8 +338,6 @@ namespace UnityEngine
 		}
 
 		public void Invoke(string methodName, float time) { Call(methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Coroutine { }

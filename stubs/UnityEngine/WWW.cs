@@ -16,7 +16,7 @@ namespace UnityEngine
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 	}
 
-	public class WWW : IDisposable
+	public class WWW
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		readonly Task<string> request;
@@ -66,7 +66,5 @@ namespace UnityEngine
 		public string error { get { request.Wait(); return mError; } }
 
 		public string text { get { return request.Result; } }
-
-		public void Dispose() { }
 	}
 }

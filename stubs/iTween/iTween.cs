@@ -4,9 +4,9 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, easeOutCubic }
+	public enum EaseType { easeOutCubic }
 
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none }
 
 	public static void Stop() { }
 
