@@ -40,6 +40,7 @@ public static class Play
 		Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
 		Environment.SetEnvironmentVariable("WWW_REDIRECT", NoServers);
 		File.Delete(Path.Combine(dataDir, "playerprefs.json"));
+		// Once more, now that the prefs file is gone and PlayerPrefs' cache is restored to unread.
 		Runtime.Reset();
 		Host.Setup();
 	}

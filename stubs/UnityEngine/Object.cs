@@ -286,7 +286,7 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		static readonly List<MonoBehaviour> toStart = new List<MonoBehaviour>();
-		internal bool awake, started, onEnableDone;
+		internal bool awake, started;
 
 		internal void Wake()
 		{
