@@ -82,7 +82,12 @@ public static class Play
 		return go;
 	}
 
-	public static void Click(string path) { Send(path, "OnClick"); }
+	/// <summary>A touch: like NGUI's UICamera, it reaches no object whose collider is off.</summary>
+	public static void Click(string path)
+	{
+		Collider collider = Find(path).GetComponent<Collider>();
+		if (collider == null || collider.enabled) Send(path, "OnClick");
+	}
 
 	public static void Send(string path, string message, object value = null)
 	{

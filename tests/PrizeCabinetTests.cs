@@ -66,6 +66,10 @@ public class PrizeCabinetTests
 		Play.Click(R + "slots/2/btnSellYellow");
 		Assert.True(refs.sellDialog.activeSelf);
 		Assert.Equal(52, cMasterPrefs.Instance.Coins);
+
+		Play.Click(R + "slots/2/btnSellBlue");
+		Assert.Equal(new[] { 1, 0, 0 }, Counts(1, 3));
+		Assert.Equal(new[] { 52, 10 }, new[] { cMasterPrefs.Instance.Coins, cMasterPrefs.Instance.Dollars });
 	}
 
 	[Theory]
