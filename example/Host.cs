@@ -23,6 +23,13 @@ public static class Host
 		Runtime.AddJavaClass("alvezo.com.msandroidhelper.MSAndroidHelper", typeof(Device));
 	}
 
+	/// <summary>Whether a touch reaches go: like NGUI's UICamera, none reaches a collider that is off.</summary>
+	public static bool Touchable(GameObject go)
+	{
+		Collider collider = go.GetComponent<Collider>();
+		return collider == null || collider.enabled;
+	}
+
 	/// <summary>A new object under parent (or at the top of the scene) with the given components.</summary>
 	public static GameObject Child(GameObject parent, string name, params Type[] components)
 	{

@@ -39,9 +39,8 @@ public static class Program
 		switch (w[0])
 		{
 			case "click":
-				Collider collider = Object(w[1]).GetComponent<Collider>();
-				if (collider != null && !collider.enabled) Console.WriteLine("! " + w[1] + ": its collider is off, so the touch reaches nothing");
-				else Object(w[1]).SendMessage("OnClick");
+				if (Host.Touchable(Object(w[1]))) Object(w[1]).SendMessage("OnClick");
+				else Console.WriteLine("! " + w[1] + ": its collider is off, so the touch reaches nothing");
 				break;
 			case "send": Object(w[1]).SendMessage(w[2], w.Length > 3 ? new Collision { gameObject = Object(w[3]) } : null); break;
 			case "call": Call(w[1], w.Skip(2).ToArray()); break;

@@ -82,12 +82,7 @@ public static class Play
 		return go;
 	}
 
-	/// <summary>A touch: like NGUI's UICamera, it reaches no object whose collider is off.</summary>
-	public static void Click(string path)
-	{
-		Collider collider = Find(path).GetComponent<Collider>();
-		if (collider == null || collider.enabled) Send(path, "OnClick");
-	}
+	public static void Click(string path) { if (Host.Touchable(Find(path))) Send(path, "OnClick"); }
 
 	public static void Send(string path, string message, object value = null)
 	{
