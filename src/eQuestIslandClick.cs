@@ -56,6 +56,7 @@ public class eQuestIslandClick : MonoBehaviour
 					cQuest.showISlandLockedIcons();
 					// The collider is re-enabled so a locked island can be tapped again.
 					this.gameObject.GetComponent<BoxCollider>().enabled = true; 
+					break;
 				}
 
 				gSimulation.currentQuestIsland = 8;
@@ -75,6 +76,7 @@ public class eQuestIslandClick : MonoBehaviour
 				{
 					cQuest.showISlandLockedIcons();
 					this.gameObject.GetComponent<BoxCollider>().enabled = true; 
+					break;
 				}
 
 
@@ -94,6 +96,7 @@ public class eQuestIslandClick : MonoBehaviour
 				{
 					cQuest.showISlandLockedIcons();
 					this.gameObject.GetComponent<BoxCollider>().enabled = true; 
+					break;
 				}
 
 				gSimulation.currentQuestIsland = 10;

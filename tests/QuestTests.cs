@@ -81,21 +81,26 @@ public class QuestTests
 		Assert.True(Active("QuestCardBottomBar"));
 	}
 
-	[Fact]
-	public void ALockedIslandShowsTheLockOverItsCardAndTheLockGoesBack()
+	[Theory]
+	[InlineData("Island_Angry_Monkey", "AngryMonkey")]
+	[InlineData("Island_Fence", "Fence")]
+	[InlineData("Island_Spirit", "Spirt")]
+	public void ALockedIslandShowsItsLockOpensNoCardAndTheLockGoesBack(string island, string card)
 	{
 		OpenMap();
-		Play.Click("Island_Angry_Monkey");
+		int tier = gSimulation.currentTier;
+		Play.Click(island);
 		Assert.True(Active("quest_dialogs_references/lockedIslandIcon"));
-		Assert.True(Active("AngryMonkey"));
+		Assert.False(Active(card));
+		Assert.Equal(cUI.UI.quest, cUI.activeId);
+		Assert.Equal(tier, gSimulation.currentTier);
+		Assert.True(Play.Get<BoxCollider>(island).enabled);
 
 		Play.Click("quest_dialogs_references/lockedIslandIcon");
 
-		Assert.False(Active("AngryMonkey"));
 		Assert.False(Active("quest_dialogs_references/lockedIslandIcon"));
 		Assert.False(Active("quest_dialogs_references/blocker"));
 		Assert.Equal(cUI.UI.quest, cUI.activeId);
-		Assert.True(Play.Get<BoxCollider>("Island_Angry_Monkey").enabled);
 	}
 
 	[Fact]
