@@ -11,7 +11,7 @@ public static class gConstants {
 		public const string securityKey = "YOUR_SECURITY_KEY";
 		public const string UNITY_ANALYTICS_APPID = "YOUR_UNITY_ANALYTICS_APP_ID";
 		public const string ADS_SETTING_URL = "https://s3.amazonaws.com/coinpartysettings/";
-		public const string LIVE_URL = "http://dozer.game-server.example/cp_v3/cp_gs/index.php/";
+		public const string LIVE_URL = "https://dozer.game-server.example/cp_v3/cp_gs/index.php/";
 		public const string STAGING_URL = "http://203.0.113.10/cp_v3/cp_gs/index.php/";
 		/// <summary>
 		/// This number is sent to the server under KEY_IAP_SDK_VERSION, so the client and server

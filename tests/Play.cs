@@ -20,7 +20,7 @@ public static class Play
 	static readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
 
 	/// <summary>No server of the game's is reachable: every one of its addresses is a closed port here.</summary>
-	public const string NoServers = "https://settings.example=http://127.0.0.1:9,http://dozer.game-server.example=http://127.0.0.1:9,http://msmq.error-queue.example:8888=http://127.0.0.1:9";
+	public const string NoServers = "https://settings.example=http://127.0.0.1:9,https://dozer.game-server.example=http://127.0.0.1:9,http://msmq.error-queue.example:8888=http://127.0.0.1:9";
 
 	/// <summary>Forgets every saved value and all static state of the game and the stand-ins.</summary>
 	public static void Reset()

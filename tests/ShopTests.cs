@@ -102,7 +102,7 @@ public class ShopTests
 		StartOn(platform, NoEvent);
 		Play.Open(cUI.UI.shop);
 		Server server = new Server();
-		server.Use("http://dozer.game-server.example");
+		server.Use("https://dozer.game-server.example");
 		try
 		{
 			if (platform == gSimulation.Platform.Amazon) AmazonIAPManager.PayNextPurchases(true);
