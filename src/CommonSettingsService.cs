@@ -40,8 +40,7 @@ public class CommonSettingsService : MonoBehaviour
     {
         bool isTimedOut = false;
 
-        // A timeout ends the coroutine inside the loop, so neither the success path nor the
-        // saved-URL path runs.
+        // A timeout leaves the loop, and the saved-URL path runs as on a failed download.
         while (!request.isDone)
         {
             if (timeElapsed < TIME_OUT)
@@ -53,7 +52,7 @@ public class CommonSettingsService : MonoBehaviour
             {
                 Debug.LogError("ERROR!! Sale settings call timed out");
                 isTimedOut = true;
-                yield break;
+                break;
             }
         }
 
@@ -71,6 +70,7 @@ public class CommonSettingsService : MonoBehaviour
             Debug.LogError(request.error);
             LoadFromPrefsIfSaved();
         }
+        request.Dispose();
     }
     /// <summary>
     /// Applies a previously saved fallback URL after a failed download.

@@ -59,6 +59,7 @@ public class cSaleSettings : MonoBehaviour
                 Debug.LogError("ERROR!! Sale settings call timed out");
                 isTimedOut = true;
                 // After a timeout the coroutine stops here, so the value set in Start remains.
+                request.Dispose();
                 yield break;
             }
         }
@@ -75,6 +76,7 @@ public class cSaleSettings : MonoBehaviour
             // Reapplies the same saved value that Start already loaded.
             LoadFromPrefsIfSaved();
         }
+        request.Dispose();
     }
     
     void LoadFromPrefsIfSaved()

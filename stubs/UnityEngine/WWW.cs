@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -16,9 +17,10 @@ namespace UnityEngine
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 	}
 
-	public class WWW
+	public class WWW : IDisposable
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+		readonly CancellationTokenSource cancel = new CancellationTokenSource();
 		readonly Task<string> request;
 		string mError;
 
@@ -47,8 +49,8 @@ namespace UnityEngine
 			try
 			{
 				HttpResponseMessage response = form == null
-					? await client.GetAsync(address)
-					: await client.PostAsync(address, new FormUrlEncodedContent(form.fields));
+					? await client.GetAsync(address, cancel.Token)
+					: await client.PostAsync(address, new FormUrlEncodedContent(form.fields), cancel.Token);
 				string body = await response.Content.ReadAsStringAsync();
 				if (!response.IsSuccessStatusCode) mError = (int)response.StatusCode + " " + response.ReasonPhrase;
 				return body;
@@ -66,5 +68,8 @@ namespace UnityEngine
 		public string error { get { request.Wait(); return mError; } }
 
 		public string text { get { return request.Result; } }
+
+		/// <summary>Ends the request if it is still out.</summary>
+		public void Dispose() { cancel.Cancel(); }
 	}
 }
