@@ -235,31 +235,31 @@ public static class  cShop
             }
             else
             {
-                for (int i = 0; i < Mathf.CeilToInt(refs.coinsTabs.Length/2); i++)
+                for (int i = 0; i < Mathf.CeilToInt(refs.coinsTabs.Length/2f); i++)
                 {
                     refs.coinsTabs[i].isSaleEnabled = true;
                     refs.coinsTabs[i].buyBtnValues.isSale = true;
                 }
 
-                for (int i = 0; i <= Mathf.CeilToInt(refs.bucksTabs.Length/2); i++)
+                for (int i = 0; i < Mathf.CeilToInt(refs.bucksTabs.Length/2f); i++)
                 {
                     refs.bucksTabs[i].isSaleEnabled = true;
                     refs.bucksTabs[i].buyBtnValues.isSale = true;
                 }
 
-                for (int i = 0; i < Mathf.CeilToInt(refs.potionsTabs.Length/2); i++)
+                for (int i = 0; i < Mathf.CeilToInt(refs.potionsTabs.Length/2f); i++)
                 {
                     refs.potionsTabs[i].isSaleEnabled = true;
                     refs.potionsTabs[i].buyBtnValues.isSale = true;
                 }
 
-                for (int i = 0; i <= Mathf.CeilToInt(refs.TokensTabs.Length/2); i++)
+                for (int i = 0; i < Mathf.CeilToInt(refs.TokensTabs.Length/2f); i++)
                 {
                     refs.TokensTabs[i].isSaleEnabled = true;
                     refs.TokensTabs[i].buyBtnValues.isSale = true;
                 }
 
-                for (int i = 0; i <= Mathf.CeilToInt(refs.goldBarsTabs.Length/2); i++)
+                for (int i = 0; i < Mathf.CeilToInt(refs.goldBarsTabs.Length/2f); i++)
                 {
                     refs.goldBarsTabs[i].isSaleEnabled = true;
                     refs.goldBarsTabs[i].buyBtnValues.isSale = true;

@@ -58,7 +58,7 @@ public class ShopTests
 	[InlineData(0, false, "2026-06-10", "00000", "0000")]
 	[InlineData(0, false, "2026-10-31", "11111", "1111")]
 	[InlineData(1, false, "2026-10-31", "00111", "0011")]
-	[InlineData(1, true, "2026-10-31", "11000", "1110")]
+	[InlineData(1, true, "2026-10-31", "11100", "1100")]
 	public void SaleMarksFollowTheServerFlagTheEventAndWhetherThePlayerHasPaid(int weekendSale, bool paid, string day, string coins, string bucks)
 	{
 		StartOn(gSimulation.Platform.Google, DateTime.Parse(day));
