@@ -87,7 +87,7 @@ public static class cBreakEggs
 			// Both float bounds are inclusive.
 			float percentage = Random.Range(0,1f);
 			int prizeAmount = 0;
-			if(Eggs[index].prizeId == (int)(int)PrizeType.coins)
+			if(Eggs[index].prizeId == (int)PrizeType.coins)
 			{
 				// Gives 25 about 50% of the time, 50 about 30% and 100 about 20%.
 				if(percentage <= 0.5f)

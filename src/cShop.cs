@@ -324,7 +324,7 @@ public static class  cShop
             refs.coinsTabs[i].priceLbl.text = "$" + System.Math.Round(price, 2);
 
             int priceMetric = 50 * (int) Mathf.Ceil(price);
-            float metricFractionDifference = (float)(refs.coinsTabs[i].Qunatity - priceMetric) / (float)priceMetric;
+            float metricFractionDifference = (float)(refs.coinsTabs[i].Qunatity - priceMetric) / priceMetric;
             float percentDifference = metricFractionDifference * 100f;
 
             refs.coinsTabs[i].percentageExtraLabel.text = ((int)percentDifference).ToString() + "% Extra";
@@ -345,7 +345,7 @@ public static class  cShop
             refs.bucksTabs[i].priceLbl.text = "$" + System.Math.Round(price, 2);
 
             int priceMetric = 5 * (int) Mathf.Ceil(price);
-            float metricFractionDifference = (float)(refs.bucksTabs[i].Qunatity - priceMetric) / (float)priceMetric;
+            float metricFractionDifference = (float)(refs.bucksTabs[i].Qunatity - priceMetric) / priceMetric;
             float percentDifference = metricFractionDifference * 100f;
 
             refs.bucksTabs[i].percentageExtraLabel.text =  ((int)percentDifference).ToString() + "% Extra";
@@ -366,7 +366,7 @@ public static class  cShop
             refs.TokensTabs[i].priceLbl.text = "$" + System.Math.Round(price, 2);
 
             int priceMetric = 3 * (int) Mathf.Ceil(price);
-            float metricFractionDifference = (float)(refs.TokensTabs[i].Qunatity - priceMetric) / (float)priceMetric;
+            float metricFractionDifference = (float)(refs.TokensTabs[i].Qunatity - priceMetric) / priceMetric;
             float percentDifference = metricFractionDifference * 100f;
 
             refs.TokensTabs[i].percentageExtraLabel.text = ((int)percentDifference).ToString() + "% Extra";
@@ -388,7 +388,7 @@ public static class  cShop
             refs.potionsTabs[i].priceLbl.text = "$" + System.Math.Round(price, 2);
 
             int priceMetric = 1 * (int) Mathf.Ceil(price);
-            float metricFractionDifference = (float)(refs.potionsTabs[i].Qunatity - priceMetric) / (float)priceMetric;
+            float metricFractionDifference = (float)(refs.potionsTabs[i].Qunatity - priceMetric) / priceMetric;
             float percentDifference = metricFractionDifference * 100f;
 
             refs.potionsTabs[i].percentageExtraLabel.text = ((int)percentDifference).ToString() + "% Extra";
@@ -409,7 +409,7 @@ public static class  cShop
             refs.goldBarsTabs[i].priceLbl.text = "$" + System.Math.Round(price, 2);
 
             int priceMetric = 30 * (int) Mathf.Ceil(price);
-            float metricFractionDifference = (float)(refs.goldBarsTabs[i].Qunatity - priceMetric) / (float)priceMetric;
+            float metricFractionDifference = (float)(refs.goldBarsTabs[i].Qunatity - priceMetric) / priceMetric;
             float percentDifference = metricFractionDifference * 100f;
 
             refs.goldBarsTabs[i].percentageExtraLabel.text = ((int)percentDifference).ToString() + "% Extra";
