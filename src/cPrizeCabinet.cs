@@ -10,7 +10,7 @@ public static class cPrizeCabinet
     public static pUIPrizeCabinetReferences pcRefs = null;
 
     /// <summary>
-    /// Unused by the code shown here; ten entries, one per prize position, with the last two equal.
+    /// Not read anywhere; ten entries, one per prize position, with the last two equal.
     /// </summary>
     static float[] cameraPositions = new float[] {2000.0f,1755.0f,1505.0f,1255.0f,1005.0f,755.0f,505.0f,255.0f,195.0f,195.0f};
 
@@ -81,16 +81,14 @@ public static class cPrizeCabinet
     {
         // Cell ids and prize ids are 1-based while slot indexes are 0-based: slot 0 shows prize
         // "1".
-        pUIPrizeCabinetSlotReferences slotRefs = null;
         //+1 uses cos the index is passed in
         int idOfCell = slotId+1;
         mPrizeSet prizeCounter = cPrizeData.GetPrizeForTable(tableId, idOfCell);
         
-        slotRefs = pcRefs.slots[slotId].GetComponent<pUIPrizeCabinetSlotReferences>();
+        pUIPrizeCabinetSlotReferences slotRefs = pcRefs.slots[slotId].GetComponent<pUIPrizeCabinetSlotReferences>();
         string prizeIdString = (slotId+1).ToString();
-        mPrizeValues prizeValue = null;
         // Prices are looked up but unused; a missing key in prizeValuesJungle still throws here.
-        prizeValue = gEconomy.prizeValuesJungle[prizeIdString];
+        mPrizeValues prizeValue = gEconomy.prizeValuesJungle[prizeIdString];
 
         // Only disables; a button is never re-enabled here, so a count going back above zero
         // leaves it disabled until the screen is rebuilt.
@@ -238,9 +236,9 @@ public static class cPrizeCabinet
         // Jungle sprites add a "prize_jungle_" prefix; prize 4 blue gives "prize_jungle_4_1",
         // other tables "prize_4_1".
         if(currentTableId == 1)
-       	 	pcRefs.dlgPrizeImg.spriteName = "prize_jungle_" + prizeId + "_" + colorId + string.Empty; 
+       	 	pcRefs.dlgPrizeImg.spriteName = "prize_jungle_" + prizeId + "_" + colorId; 
 	    else
-        	pcRefs.dlgPrizeImg.spriteName = "prize_" + prizeId + "_" + colorId + string.Empty;
+        	pcRefs.dlgPrizeImg.spriteName = "prize_" + prizeId + "_" + colorId;
     }
     
     public static void HideDialog()
@@ -252,7 +250,6 @@ public static class cPrizeCabinet
     public static void FloatCoinsAndBucks()
     {
         DebugUtility.Debug.Log ("Flaot away");
-        pcRefs = cPrizeCabinet.pcRefs;
         // Stops running iTween tweens so a quick second sale restarts both floats from the sell
         // button.
         iTween.Stop ();
@@ -363,8 +360,7 @@ public static class cPrizeCabinet
         pcRefs.prizeDescription.text = Prizedesc[currentScrollPrizeId - 1];
 
         string prizeIdString = currentScrollPrizeId.ToString();
-        mPrizeValues pV = null;
-        pV = gEconomy.prizeValuesJungle[prizeIdString];
+        mPrizeValues pV = gEconomy.prizeValuesJungle[prizeIdString];
          
         pcRefs.sellForBucks.text = pV.Bucks.ToString();
         pcRefs.sellForCoins.text = pV.Coins.ToString();
