@@ -24,7 +24,7 @@ public static class ScenePrizes
 				eSellPrizeBtn sell = buttons[colorId].AddComponent<eSellPrizeBtn>();
 				sell.prizeId = slot + 1;
 				sell.colorId = colorId;
-				sell.tableId = 1;
+				sell.tableId = gConstants.TableIdJungle;
 			}
 		}
 

@@ -56,7 +56,7 @@ public static class cPrizeCabinet
         for (int index = 0; index < pcRefs.slots.Length;index++)
         {
             // Counts always come from table 1 here, whatever table the sell calls use later.
-            UpdateCellPrizeCounts(1,index);
+            UpdateCellPrizeCounts(gConstants.TableIdJungle,index);
         }
 
         // Frees assets left over from the previous screen once this one's slots are filled.
@@ -179,9 +179,9 @@ public static class cPrizeCabinet
 
         // Only tables 0 and 1 have price tables; any other id leaves pV null and the coin line
         // throws after the prize was already consumed.
-        if(selectedTableId == 0)
+        if(selectedTableId == gConstants.TableIdOcean)
             pV = gEconomy.prizeValuesOcean[prizeIdString];
-        else if(selectedTableId == 1)
+        else if(selectedTableId == gConstants.TableIdJungle)
             pV = gEconomy.prizeValuesJungle[prizeIdString];
 
         cData.AddCoins(pV.Coins);
@@ -226,16 +226,16 @@ public static class cPrizeCabinet
 
         // Color ids: 0 yellow, 1 blue, anything else red, matching the three sell buttons per
         // slot.
-        if(colorId == 0)
+        if(colorId == gConstants.PRIZE_COLOR_YELLOW)
             pcRefs.glowTint.color = Color.yellow;
-        else if(colorId == 1)
+        else if(colorId == gConstants.PRIZE_COLOR_BLUE)
             pcRefs.glowTint.color = Color.blue;
         else
             pcRefs.glowTint.color = Color.red;
 
         // Jungle sprites add a "prize_jungle_" prefix; prize 4 blue gives "prize_jungle_4_1",
         // other tables "prize_4_1".
-        if(currentTableId == 1)
+        if(currentTableId == gConstants.TableIdJungle)
        	 	pcRefs.dlgPrizeImg.spriteName = "prize_jungle_" + prizeId + "_" + colorId; 
 	    else
         	pcRefs.dlgPrizeImg.spriteName = "prize_" + prizeId + "_" + colorId;

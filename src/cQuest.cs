@@ -16,7 +16,7 @@ public static class cQuest
     /// </summary>
     public static void OnOpen()
     {
-        audioReferences = (GameObject.Find("AudioReferences")).GetComponent<pAudioReferences>();        
+        audioReferences = GameObject.Find("AudioReferences").GetComponent<pAudioReferences>();        
         refs = GameObject.Find("quest_references").GetComponent<pQuestReferences>();
         dlgRefs = GameObject.Find("quest_dialogs_references").GetComponent<pQuestDialogReferences>();
 
@@ -107,7 +107,7 @@ public static class cQuest
 
         // Table 1 progress; cards 5 to 8 point to their island, any other value to the general
         // jungle arrow.
-        int currentIslandInProgress = cQuestData.GetCurrentCardInProgressId(1);
+        int currentIslandInProgress = cQuestData.GetCurrentCardInProgressId(gConstants.TableIdJungle);
         switch(currentIslandInProgress)
         {
             case 5:
@@ -142,9 +142,9 @@ public static class cQuest
         // Table 0 keeps the existing sprite; an unlisted id sets an empty sprite name.
         switch (cMasterPrefs.Instance.TableId)
         {
-            case 0:
+            case gConstants.TableIdOcean:
                 return;
-            case 1:
+            case gConstants.TableIdJungle:
                 backBtnTexture = "back_button_jungle";
                 break;
         }
@@ -158,7 +158,7 @@ public static class cQuest
         bool activateUnlockPFX = false;
         // Effect shows only when the player is not already on the jungle table; the unlock check
         // is constant true.
-        if(IsJungleTableUnlocked() && cMasterPrefs.Instance.TableId != 1)
+        if(IsJungleTableUnlocked() && cMasterPrefs.Instance.TableId != gConstants.TableIdJungle)
         {
             activateUnlockPFX = true;
         }

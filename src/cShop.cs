@@ -425,11 +425,11 @@ public static class  cShop
         string backgroundName = string.Empty;
         switch (cMasterPrefs.Instance.TableId)
         {
-            case 0:
+            case gConstants.TableIdOcean:
                 {
                     return;
                 }
-            case 1:
+            case gConstants.TableIdJungle:
                 {
                     jierBannerName = "j_main_title_all_four_tabs_bg";
                     backgroundName = "back_button_jungle";

@@ -110,7 +110,7 @@ public class eQuestIslandClick : MonoBehaviour
 			case "Island_Jungle_Castle":
 				
 				// Jungle Castle opens no card; it switches to table 1 and the main menu.
-				OpenMainMenu(1);
+				OpenMainMenu(gConstants.TableIdJungle);
 				
 				DebugUtility.Debug.Log("jungle castle clicked...");
 				
