@@ -450,12 +450,12 @@ public static class  cShop
         {
             isBundleEnabled = true;
 
-            refs.eBundleItemLblCoins.text = 300.ToString();
-            refs.eBundleItemLblBucks.text = 30.ToString();
-            refs.eBundleItemLblPotions.text = 6.ToString();
-            refs.eBundleItemLblTokens.text = 15.ToString();
+            refs.eBundleItemLblCoins.text = gConstants.kEBundleCoins.ToString();
+            refs.eBundleItemLblBucks.text = gConstants.kEBundleBucks.ToString();
+            refs.eBundleItemLblPotions.text = gConstants.kEBundlePotions.ToString();
+            refs.eBundleItemLblTokens.text = gConstants.kEBundleTokens.ToString();
 
-            refs.eBundleItemLblPrice.text = "$" + 9.99f.ToString("F2");
+            refs.eBundleItemLblPrice.text = "$" + gConstants.kPidEBundle_price.ToString("F2");
             NGUITools.SetActive(refs.eBundle, true);
         }
         else
@@ -702,8 +702,8 @@ public static class  cShop
 	private static void PurchaseCompletIBundle()
 	{
 		Debug.Log("Hello i am in purchase complete bundle");
-        int quantity = 150;
-        cData.AddCoins(150);
+        int quantity = gConstants.kBundleCoins;
+        cData.AddCoins(gConstants.kBundleCoins);
 		for(int i = 0; i < 2; i++)
 		{
 			if(gSimulation.bundleItemsInBuyQueue != null && gSimulation.bundleItemsInBuyQueue[i] != null)
@@ -730,10 +730,10 @@ public static class  cShop
 			{
 				Debug.Log("Hello i am in purchase complete bundle 3");
 
-			    cData.AddDollars(15);
-			    cData.AddGoldbars(30);
-			    cData.AddPotions(5);
-			    cData.AddSpinTokens(8);
+			    cData.AddDollars(gConstants.kBundleBucks);
+			    cData.AddGoldbars(gConstants.kBundleGoldBars);
+			    cData.AddPotions(gConstants.kBundlePotions);
+			    cData.AddSpinTokens(gConstants.kBundleTokens);
 
 				RefreshLabels();
 				return;
@@ -751,27 +751,27 @@ public static class  cShop
 	        {
 	            type = mBundleItems.ItemType.bucks;
 
-                quantityFromUI = 15;
+                quantityFromUI = gConstants.kBundleBucks;
 	        }
 	        else if (imgName == "goldbar_bottom")
 	        {
 	            type = mBundleItems.ItemType.goldBars;
 
-                quantityFromUI = 30;
+                quantityFromUI = gConstants.kBundleGoldBars;
 	        }
 	        else if (imgName == "potion_bottom")
 	        {
-                quantityFromUI = 5;
+                quantityFromUI = gConstants.kBundlePotions;
 	            type = mBundleItems.ItemType.potion;
 	        }
 	        else if (imgName == "bottom_token_icon")
 	        {
-                quantityFromUI = 8;
+                quantityFromUI = gConstants.kBundleTokens;
 	            type = mBundleItems.ItemType.spinToken;
 	        }
 	        else
 	        {
-                quantityFromUI = 8;
+                quantityFromUI = gConstants.kBundleTokens;
 	            type = mBundleItems.ItemType.spinToken;
 	        }
 			
@@ -794,10 +794,10 @@ public static class  cShop
 	    {
 	        Debug.Log("Hello i am in E purchase complete E bundle");
 
-	        cData.AddCoins(300);
-	        cData.AddDollars(30);
-	        cData.AddPotions(6);
-	        cData.AddSpinTokens(15);
+	        cData.AddCoins(gConstants.kEBundleCoins);
+	        cData.AddDollars(gConstants.kEBundleBucks);
+	        cData.AddPotions(gConstants.kEBundlePotions);
+	        cData.AddSpinTokens(gConstants.kEBundleTokens);
 
 			if(cUI.activeId == cUI.UI.shop)
 			{
@@ -822,11 +822,11 @@ public static class  cShop
 	    {
 	        Debug.Log("Hello i am in B purchase complete B bundle");
 
-	        cData.AddCoins(600);
-	        cData.AddDollars(50);
-	        cData.AddPotions(12);
-	        cData.AddSpinTokens(30);
-	        cData.AddGoldbars(300);
+	        cData.AddCoins(gConstants.kBBundleCoins);
+	        cData.AddDollars(gConstants.kBBundleBucks);
+	        cData.AddPotions(gConstants.kBBundlePotions);
+	        cData.AddSpinTokens(gConstants.kBBundleTokens);
+	        cData.AddGoldbars(gConstants.kBBundleGoldBars);
 			
 			if(cUI.activeId == cUI.UI.shop)
 			{
@@ -851,11 +851,11 @@ public static class  cShop
 	    {
 	        Debug.Log("Hello i am in S purchase complete S bundle");
 
-	        cData.AddGoldbars(300);
-	        cData.AddCoins(600);
-	        cData.AddDollars(50);
-	        cData.AddPotions(12);
-	        cData.AddSpinTokens(30);
+	        cData.AddGoldbars(gConstants.kSBundleGoldBar);
+	        cData.AddCoins(gConstants.kSBundleCoins);
+	        cData.AddDollars(gConstants.kSBundleBucks);
+	        cData.AddPotions(gConstants.kSBundlePotions);
+	        cData.AddSpinTokens(gConstants.kSBundleTokens);
 			
 			if(cUI.activeId == cUI.UI.shop)
 			{
