@@ -92,11 +92,11 @@ public static class cBreakEggs
 				// Gives 25 about 50% of the time, 50 about 30% and 100 about 20%.
 				if(percentage <= 0.5f)
 				{
-					prizeAmount = 25;								
+					prizeAmount = gConstants.eventRewardCoins25;								
 				}
 				else if(percentage > 0.5f && percentage <= 0.8f)
 				{
-					prizeAmount = 50;
+					prizeAmount = gConstants.eventRewardCoins50;
 				}
 				else if(percentage > 0.8f)
 				{
@@ -149,11 +149,11 @@ public static class cBreakEggs
 			{
 				if(percentage <= 0.5f)
 				{
-					prizeAmount = 10;								
+					prizeAmount = gConstants.eventRewardGoldBars10;								
 				}
 				else if(percentage > 0.5f && percentage <= 0.8f)
 				{
-					prizeAmount = 20;
+					prizeAmount = gConstants.eventRewardGoldBars20;
 				}
 				else if(percentage > 0.8f)
 				{
