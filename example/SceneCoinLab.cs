@@ -1,4 +1,4 @@
-// SceneCoinLab: the coin lab's screen, which no script of the game opens yet; it holds its links.
+// SceneCoinLab: the coin lab's screen, where a quest card's upgrade link leads; it holds its links.
 public static class SceneCoinLab
 {
 	public static void Build()

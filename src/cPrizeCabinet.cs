@@ -305,7 +305,7 @@ public static class cPrizeCabinet
             tp.to = new Vector3(pcRefs.scrollParent.transform.localPosition.x - 660,pcRefs.scrollParent.transform.localPosition.y);
             tp.Reset();
             tp.Play(true);
-            // Input stays locked until EnableButtons is called, presumably at tween end,
+            // Input stays locked until the tween ends and eSwipeController calls EnableButtons,
             // preventing a second swipe from reading a mid-tween position.
             DisableButtons();
             currentScrollPrizeId++;

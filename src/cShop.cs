@@ -421,7 +421,7 @@ public static class  cShop
     /// </summary>
     private static void UpdateTabTitlesTextures()
     {
-        string jierBannerName = string.Empty;
+        string titleBannerName = string.Empty;
         string backgroundName = string.Empty;
         switch (cMasterPrefs.Instance.TableId)
         {
@@ -431,7 +431,7 @@ public static class  cShop
                 }
             case gConstants.TableIdJungle:
                 {
-                    jierBannerName = "j_main_title_all_four_tabs_bg";
+                    titleBannerName = "j_main_title_all_four_tabs_bg";
                     backgroundName = "back_button_jungle";
                 }
                 break;
